@@ -1,0 +1,64 @@
+using UnityEngine;
+
+public class TitamsTime : MonoBehaviour {
+
+	Vector2 direction;
+	Vector3 zeroScale;
+	Vector3 maxScale;
+	bool isDestrpying = false;
+	
+	public GameObject TimeModgameManager;
+	TimeModGameManager TMGman;
+
+	// Use this for initialization
+	void Start () {
+
+		zeroScale.x = 0f;
+		zeroScale.y = 0f;
+		zeroScale.z = 0f;
+		maxScale = transform.localScale;
+		transform.localScale = zeroScale;
+
+		TimeModgameManager = GameObject.FindGameObjectWithTag("GameManager");
+		TMGman = TimeModgameManager.GetComponent<TimeModGameManager>();
+
+		direction.x = Random.Range(-TMGman.MowementForse, TMGman.MowementForse);
+		direction.y = Random.Range(-TMGman.MowementForse, TMGman.MowementForse);
+		rigidbody2D.AddForce(direction, ForceMode2D.Impulse);
+
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (transform.localScale.x < maxScale.x)
+		{
+			bubbleAppear();
+		}
+		
+		if (isDestrpying == true)
+		{
+			bubbleDetrouing();	
+		}
+	}
+
+	void destroybuble()
+	{
+		TMGman.PlusTime();
+		
+		Destroy(gameObject, 0.1f);
+
+		isDestrpying = true;
+	}
+	
+	void bubbleAppear()
+	{
+		transform.localScale = Vector3.Lerp(transform.localScale, maxScale, 0.3f);
+	}
+	
+	void bubbleDetrouing()
+	{
+		transform.localScale = Vector3.Lerp(transform.localScale, maxScale * 1.5f, 0.1f);	
+	}
+}
