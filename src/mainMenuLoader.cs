@@ -13,11 +13,9 @@ public class mainMenuLoader : MonoBehaviour
 	{
 	}
 	
-	/// <summary>
-	/// Waits the given seconds and then ends, with nothing run after the wait.
-	/// </summary>
 	IEnumerator wait(float seconds)
 	{
 		yield return new WaitForSeconds(seconds);
+		Application.LoadLevel("mainMenu");
 	} 
 }
