@@ -126,15 +126,12 @@ namespace UnityEngine
 			return gameObject.GetComponent<T>();
 		}
 
-		// Calls the method of that name, public or not, on every script of the object.
+		// Calls the method of that name, public or not, on every script of the object that has one.
 		public void SendMessage(string methodName, SendMessageOptions options)
 		{
-			bool received = false;
 			foreach (Component component in gameObject.components.ToArray())
 				if (component is MonoBehaviour)
-					received |= ((MonoBehaviour)component).Call(methodName);
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				throw new MissingMethodException(gameObject.name, methodName);
+					((MonoBehaviour)component).Call(methodName);
 		}
 
 		internal Component Copy()
@@ -148,7 +145,6 @@ namespace UnityEngine
 
 	public enum SendMessageOptions
 	{
-		RequireReceiver = 0,
 		DontRequireReceiver = 1,
 	}
 
@@ -177,18 +173,17 @@ namespace UnityEngine
 			return coroutine;
 		}
 
-		internal bool Call(string method)
+		internal void Call(string method)
 		{
 			for (Type type = GetType(); type != typeof(MonoBehaviour); type = type.BaseType)
 			{
 				MethodInfo found = type.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
 				if (found != null)
 				{
-					found.Invoke(this, null);
-					return true;
+					found.Invoke(this, BindingFlags.DoNotWrapExceptions, null, null, null);
+					return;
 				}
 			}
-			return false;
 		}
 	}
 

@@ -47,16 +47,11 @@ namespace UnityEngine
 			t = Mathf.Clamp01(t);
 			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
 		}
-
-		public override string ToString()
-		{
-			return string.Format("({0:0.00}, {1:0.00}, {2:0.00})", x, y, z);
-		}
 	}
 
+	// Carried from prefab to copy; nothing turns.
 	public struct Quaternion
 	{
-		public float x, y, z, w;
 	}
 
 	public struct Color
@@ -135,8 +130,7 @@ namespace UnityEngine
 	// Orthographic, over a fixed screen of 480 x 800 pixels.
 	public class Camera : Behaviour
 	{
-		const float width = 480f, height = 800f;
-		public float orthographicSize = 5f;
+		const float width = 480f, height = 800f, orthographicSize = 5f;
 
 		float unit { get { return 2f * orthographicSize / height; } }
 
@@ -182,19 +176,19 @@ namespace UnityEngine
 
 	public enum ForceMode2D
 	{
-		Force = 0,
 		Impulse = 1,
 	}
 
 	// Moves its transform by its velocity each frame; no gravity and no collisions.
 	public class Rigidbody2D : Component
 	{
-		public Vector2 velocity;
-		public float mass = 1f;
+		internal Vector2 velocity;
+		float mass = 1f;
 
+		// An impulse, the one mode the scripts use, adds force / mass to the velocity.
 		public void AddForce(Vector2 force, ForceMode2D mode)
 		{
-			velocity = velocity + force / mass * (mode == ForceMode2D.Impulse ? 1f : Time.fixedDeltaTime);
+			velocity = velocity + force / mass;
 		}
 	}
 
