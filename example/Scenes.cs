@@ -47,7 +47,7 @@ public static class Scenes
 		if (baby)
 		{
 			BModShooting shoot = camera.AddComponent<BModShooting>();
-			Fill(shoot, name => Clip(name), "BublePop_A", "BublePop_B", "BublePop_C");
+			Fill(shoot, Clip, "BublePop_A", "BublePop_B", "BublePop_C");
 			Fill(shoot, name => Prefab<SpriteRenderer>(name), Numbered("Frut_", 13));
 			int slot = 0;
 			Fill(spawner, name => Prefab<itams>(Numbered("BBuble_", 11)[slot++], "Ummy", 1f), "CommonBuble_01", "CommonBuble_02", "CommonBuble_03", "CommonBuble_04", "CommonBuble_05", "CommonBuble_06", "CommonBuble_07", "Bubbles_Health", "Bubbles_Frost", "Bubbles_Bad", "Bubbles_X2");
@@ -86,9 +86,9 @@ public static class Scenes
 		T manager = managerObject.AddComponent<T>();
 		GameObject menu = new GameObject("MenuManager");
 		googleSMods mods = menu.AddComponent<googleSMods>();
-		Fill(manager, name => Label(name), "UiScore", "GameScore", "HigestScore");
+		Fill(manager, Label, "UiScore", "GameScore", "HigestScore");
 		Fill(manager, name => new GameObject(name), "GameOwerMenu", "pauseMenu", "mainUiMenu", "X2Lable");
-		Fill(manager, name => Clip(name), "ScoreWindov");
+		Fill(manager, Clip, "ScoreWindov");
 		Fill(manager, name => menu, "MenuManager");
 		GameObject.Find("GameOwerMenu").SetActive(false);
 		Button("Menu", () => { Time.timeScale = 1; Application.LoadLevel("mainMenu"); });
@@ -109,7 +109,7 @@ public static class Scenes
 	static void Shooting(GameObject camera)
 	{
 		shooting shoot = camera.AddComponent<shooting>();
-		Fill(shoot, name => Clip(name), "Pop_A", "Pop_B", "Pop_C", "X2Pop", "HartPop", "ScullPop", "FreezePop", "TimePop", "MissED");
+		Fill(shoot, Clip, "Pop_A", "Pop_B", "Pop_C", "X2Pop", "HartPop", "ScullPop", "FreezePop", "TimePop", "MissED");
 		shoot.miss = Prefab<missefect>("miss");
 		shoot.missEffect = Prefab<missefect>("missEffect");
 		shoot.HartFly = Prefab<SpriteRenderer>("HartFly");
