@@ -60,6 +60,7 @@ public class TimeItams : MonoBehaviour {
 	
 	void destroybuble()
 	{
+		if(isDestrpying) return;
 		if(TMGman.isX2)
 			TMGman.Score += ItemValue * 2;
 		else

@@ -44,6 +44,7 @@ public class TitamsBed : MonoBehaviour {
 
 	void destroybuble()
 	{
+		if (isDestrpying) return;
 		Gman.Score-= 100;
 
 		Instantiate(missEffect, Vector3.zero, this.transform.rotation);

@@ -45,6 +45,7 @@ public class TitamsTime : MonoBehaviour {
 
 	void destroybuble()
 	{
+		if (isDestrpying) return;
 		TMGman.PlusTime();
 		
 		Destroy(gameObject, 0.1f);

@@ -52,6 +52,7 @@ public class itams : MonoBehaviour {
 		
 	}
 	void destroybuble(){
+		if (isDestrpying) return;
 		
 		
 		

@@ -50,6 +50,7 @@ public class itams_bomb : MonoBehaviour {
 		
 	}
 	void destroybuble(){
+		if (isDestrpying) return;
 		
 		// Each bomb takes 100 score and one life. Neither value is clamped here, so both can drop
 		// below zero.

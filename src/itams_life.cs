@@ -50,6 +50,7 @@ public class itams_life : MonoBehaviour {
 		
 	}
 	void destroybuble(){
+		if (isDestrpying) return;
 		
 		
 		Gman.Score+=10;

@@ -205,7 +205,7 @@ public class shooting : MonoBehaviour {
 			// uses Pop_A.
 			foreach(Touch touch in Input.touches)
 			{
-				if(Input.touchCount < 1 && Time.timeScale > 0) {
+				if(touch.phase == TouchPhase.Began && Time.timeScale > 0) {
 					
 					
 					

@@ -108,8 +108,6 @@ namespace UnityEngine
 		public static Vector3 mousePosition;
 		public static Touch[] touches = new Touch[0];
 
-		public static int touchCount { get { return touches.Length; } }
-
 		public static bool GetMouseButtonDown(int button)
 		{
 			return button == 0 && down;
@@ -122,9 +120,12 @@ namespace UnityEngine
 		}
 	}
 
+	public enum TouchPhase { Began }
+
 	public struct Touch
 	{
 		public Vector2 position;
+		public TouchPhase phase;
 	}
 
 	// Orthographic, over a fixed screen of 480 x 800 pixels.
