@@ -26,7 +26,7 @@ public class Spawner : MonoBehaviour {
 	
 	
 	Transform spawnPoint;
-	bool flag = true;
+	bool spawnFlag = true;
 	float timeToNextSpawn = 1f;
 	
 	void Start () 
@@ -76,9 +76,9 @@ public class Spawner : MonoBehaviour {
 		
 		
 		
-		// The coroutine clears flag before yielding and sets it after spawning, so only one wait
+		// The coroutine clears spawnFlag before yielding and sets it after spawning, so only one wait
 		// runs at a time.
-		if(flag)
+		if(spawnFlag)
 			
 		
 		StartCoroutine(wait (timeToNextSpawn));
@@ -90,7 +90,7 @@ public class Spawner : MonoBehaviour {
 	{
 		
 		
-		flag = false;
+		spawnFlag = false;
 		// This draw delays the next spawn; the current wait uses the previous one, 1 s the first
 		// time.
 		timeToNextSpawn = Random.Range(1f, Gman.SpawnTimeMax);
@@ -123,7 +123,7 @@ public class Spawner : MonoBehaviour {
 		
 		
 		
-		flag = true;
+		spawnFlag = true;
 		
 	
 	}

@@ -23,7 +23,7 @@ public class TimeModSpawner : MonoBehaviour {
 
 	Transform spawnPoint;
 	
-	bool flag = true;
+	bool spawnFlag = true;
 	float timeToNextSpawn = 1f;
 
 	// Use this for initialization
@@ -85,7 +85,7 @@ public class TimeModSpawner : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (flag)
+		if (spawnFlag)
 		{
 			StartCoroutine(wait(timeToNextSpawn));
 		}
@@ -95,7 +95,7 @@ public class TimeModSpawner : MonoBehaviour {
 	// create time delay
 	IEnumerator wait(float seconds)
 	{
-		flag = false;
+		spawnFlag = false;
 		
 		timeToNextSpawn = Random.Range(1, 0.5f);
 		
@@ -113,6 +113,6 @@ public class TimeModSpawner : MonoBehaviour {
 		//spavning bubble
 		Instantiate(bubbleArray[Random.Range(0,45)], spawnPoint.position, spawnPoint.rotation);
 
-		flag = true;
+		spawnFlag = true;
 	}
 }

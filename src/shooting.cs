@@ -33,7 +33,7 @@ public class shooting : MonoBehaviour {
 	
 	public int audioNumerator = 4;
 	
-	bool flag = true;
+	bool soundFlag = true;
 	
 	AudioSource audiosourse;
 	
@@ -112,9 +112,9 @@ public class shooting : MonoBehaviour {
 					
 					
 					hit2d.transform.SendMessage("destroybuble", SendMessageOptions.DontRequireReceiver);
-					// The flag is false while a SoundWait is pending. A pop inside that window
+					// soundFlag is false while a SoundWait is pending. A pop inside that window
 					// makes no sound, but misses always start a new wait.
-					if (flag) {
+					if (soundFlag) {
 						StartCoroutine(SoundWait(0.1f));
 					}
 					Debug.Log(hit2d.transform.name);
@@ -133,7 +133,7 @@ public class shooting : MonoBehaviour {
 					
 					Instantiate(HartFly,hit2d.transform.position, transform.rotation);
 
-					if (flag) {
+					if (soundFlag) {
 						StartCoroutine(SoundWait(0.1f));
 					}
 					Debug.Log(hit2d.transform.name);
@@ -148,7 +148,7 @@ public class shooting : MonoBehaviour {
 					PlayerPrefs.SetInt("frosts", frosts);
 					
 					hit2d.transform.SendMessage("destroybuble", SendMessageOptions.DontRequireReceiver);
-					if (flag) {
+					if (soundFlag) {
 						// Even a tiny delay still waits at least until a later frame.
 						StartCoroutine(SoundWait(0.001f));
 					}
@@ -167,7 +167,7 @@ public class shooting : MonoBehaviour {
 					
 					Instantiate(X2Fly,hit2d.transform.position, transform.rotation);
 
-					if (flag) {
+					if (soundFlag) {
 						StartCoroutine(SoundWait(0.1f));
 					}
 					Debug.Log(hit2d.transform.name);
@@ -181,7 +181,7 @@ public class shooting : MonoBehaviour {
 					PlayerPrefs.SetInt("sculls", sculls);
 					
 					hit2d.transform.SendMessage("destroybuble", SendMessageOptions.DontRequireReceiver);
-					if (flag) {
+					if (soundFlag) {
 						StartCoroutine(SoundWait(0.001f));
 					}
 					Debug.Log(hit2d.transform.name);
@@ -191,7 +191,7 @@ public class shooting : MonoBehaviour {
 					CurrentSound=TimePop;
 					
 					hit2d.transform.SendMessage("destroybuble", SendMessageOptions.DontRequireReceiver);
-					if (flag) {
+					if (soundFlag) {
 						StartCoroutine(SoundWait(0.001f));
 					}
 					Debug.Log(hit2d.transform.name);
@@ -227,7 +227,7 @@ public class shooting : MonoBehaviour {
 							CurrentSound=Pop_A;
 							
 							hit2d.transform.SendMessage("destroybuble", SendMessageOptions.DontRequireReceiver);
-							if (flag) {
+							if (soundFlag) {
 								StartCoroutine(SoundWait(0.1f));
 							}
 							Debug.Log(hit2d.transform.name);
@@ -242,8 +242,8 @@ public class shooting : MonoBehaviour {
 	
 	IEnumerator SoundWait(float seconds)
 	{
-		// The flag is cleared first so overlapping pops don't queue extra sounds.
-		flag = false;
+		// soundFlag is cleared first so overlapping pops don't queue extra sounds.
+		soundFlag = false;
 		
 		//Yield execution of this coroutine 
 		yield return new WaitForSeconds(seconds);
@@ -252,7 +252,7 @@ public class shooting : MonoBehaviour {
 		// clip plays.
 		audio.PlayOneShot(CurrentSound);
 		
-		flag = true;
+		soundFlag = true;
 		
 	}  
 	
