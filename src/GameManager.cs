@@ -185,13 +185,13 @@ public class GameManager : MonoBehaviour {
 		
 	}
 	
-	IEnumerator X2wait(float seconds2)
+	IEnumerator X2wait(float seconds)
 	{
 		X2flag = false;
 		isX2 = true;
 		X2destroy = true;
 		// Scaled wait, so the bonus lasts 4 s of game time and pauses while timeScale is 0.
-		yield return new WaitForSeconds(seconds2);
+		yield return new WaitForSeconds(seconds);
 		
 		
 		X2destroy = false;
@@ -200,14 +200,14 @@ public class GameManager : MonoBehaviour {
 		
 	}
 	
-	IEnumerator Frostwait(float seconds2)
+	IEnumerator Frostwait(float seconds)
 	{
 		Frostflag = false;
 		isFrost = true;
 		Frostdestroy = true;
 		Time.timeScale = 0.5f;
 		// Scaled wait, so the frost lasts 4 s of game time, 8 s as the player sees it.
-		yield return new WaitForSeconds(seconds2);
+		yield return new WaitForSeconds(seconds);
 		
 		
 		Frostdestroy = false;

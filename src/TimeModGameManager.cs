@@ -222,13 +222,13 @@ public class TimeModGameManager : MonoBehaviour {
 		
 	}
 	
-	IEnumerator X2wait(float seconds2)
+	IEnumerator X2wait(float seconds)
 	{
 		X2flag = false;
 		isX2 = true;
 		X2destroy = true;
 		// Scaled wait, so the bonus lasts 4 s of game time and pauses while timeScale is 0.
-		yield return new WaitForSeconds(seconds2);
+		yield return new WaitForSeconds(seconds);
 		
 		
 		X2destroy = false;
