@@ -118,7 +118,7 @@ public class Spawner : MonoBehaviour {
 		
 			
 		
-		Instantiate(bubbleArray[Random.Range(0,18)], spawnPoint.position, spawnPoint.rotation);
+		Instantiate(bubbleArray[Random.Range(0,bubbleArray.Length)], spawnPoint.position, spawnPoint.rotation);
 		
 		
 		

@@ -111,7 +111,7 @@ public class TimeModSpawner : MonoBehaviour {
 
 
 		//spavning bubble
-		Instantiate(bubbleArray[Random.Range(0,45)], spawnPoint.position, spawnPoint.rotation);
+		Instantiate(bubbleArray[Random.Range(0,bubbleArray.Length)], spawnPoint.position, spawnPoint.rotation);
 
 		spawnFlag = true;
 	}
