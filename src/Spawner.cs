@@ -76,8 +76,8 @@ public class Spawner : MonoBehaviour {
 		
 		
 		
-		// The coroutine clears spawnFlag before yielding and sets it after spawning, so only one wait
-		// runs at a time.
+		// The coroutine clears spawnFlag before yielding and sets it after spawning, so only one
+		// wait runs at a time.
 		if(spawnFlag)
 			
 		
